@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using Find_My_Glasses_Level_Maker;
 using Xunit;
 
@@ -40,8 +41,9 @@ namespace LevelMaker.Tests
         public void SettersKeepTheLastValueInRangeAndStoreTheFirstPastEachEndAsZero(string property, int value, int stored)
         {
             Item item = new Item(3, 5, 5, 5, 5);
-            typeof(Item).GetProperty(property).SetValue(item, value);
-            Assert.Equal(stored, (int)typeof(Item).GetProperty(property).GetValue(item));
+            PropertyInfo setter = typeof(Item).GetProperty(property);
+            setter.SetValue(item, value);
+            Assert.Equal(stored, (int)setter.GetValue(item));
         }
 
         [Theory]
